@@ -1,0 +1,54 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+namespace c
+{
+internal sealed class CInterfaceAssemblyResolver
+{
+    private static string m_path = null;
+    private static AssemblyName m_assemblyName = null;
+    public static string Path
+    {
+        get
+        {
+            return m_path;
+        }
+        set
+        {
+            // The stored value is the folder plus the library file name, so the getter returns the
+            // full file path rather than the folder that was assigned.
+            m_path = value + "\\NationalInstruments.LabVIEW180.dll";
+        }
+    }
+
+
+    static public Assembly Resolver( object sender , ResolveEventArgs args )
+    {
+        Assembly r = null;
+        try
+        {
+			String requestingAssemblyName = args.Name;
+			
+			if (requestingAssemblyName != null && requestingAssemblyName.Length > 0) {
+				requestingAssemblyName = requestingAssemblyName.Trim();
+				string requestLower = requestingAssemblyName.ToLower(CultureInfo.InvariantCulture);
+				string nameStart = "nationalinstruments.labview180";
+				// A prefix match that ignores case, so any version, culture or key suffix on the
+				// requested name is answered by the same file.
+				if (0 == string.Compare(requestLower, 0, nameStart, 0, nameStart.Length, true, CultureInfo.InvariantCulture))
+				{
+					r = Assembly.LoadFrom(m_path); 
+				}
+			}
+        }
+        catch( Exception )
+        {
+            // Returning null hands the request back to the default lookup.
+            r = null;
+        }
+        return r;
+            
+    }
+
+}
+}
