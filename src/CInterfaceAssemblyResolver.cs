@@ -3,10 +3,18 @@ using System.Globalization;
 using System.Reflection;
 namespace c
 {
+/// <summary>
+/// Handler for AppDomain.AssemblyResolve that loads the runtime library from a chosen folder;
+/// returning null leaves the request unresolved.
+/// </summary>
 internal sealed class CInterfaceAssemblyResolver
 {
     private static string m_path = null;
     private static AssemblyName m_assemblyName = null;
+    /// <summary>
+    /// The setter appends the file name to the folder, so assign only the folder, without a
+    /// trailing backslash. The getter returns the full file path.
+    /// </summary>
     public static string Path
     {
         get
@@ -37,6 +45,7 @@ internal sealed class CInterfaceAssemblyResolver
 				// requested name is answered by the same file.
 				if (0 == string.Compare(requestLower, 0, nameStart, 0, nameStart.Length, true, CultureInfo.InvariantCulture))
 				{
+					// Quick hack: to support locating NI LabVIEW assemblies while it is not installed into GAC.
 					r = Assembly.LoadFrom(m_path); 
 				}
 			}
