@@ -35,11 +35,11 @@ internal sealed class CInterfaceAssemblyResolver
         Assembly r = null;
         try
         {
-			String requestingAssemblyName = args.Name;
+			String requestedAssemblyName = args.Name;
 			
-			if (requestingAssemblyName != null && requestingAssemblyName.Length > 0) {
-				requestingAssemblyName = requestingAssemblyName.Trim();
-				string requestLower = requestingAssemblyName.ToLower(CultureInfo.InvariantCulture);
+			if (requestedAssemblyName != null && requestedAssemblyName.Length > 0) {
+				requestedAssemblyName = requestedAssemblyName.Trim();
+				string requestLower = requestedAssemblyName.ToLower(CultureInfo.InvariantCulture);
 				string nameStart = "nationalinstruments.labview180";
 				// A prefix match that ignores case, so any version, culture or key suffix on the
 				// requested name is answered by the same file.
